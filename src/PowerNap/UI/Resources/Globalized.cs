@@ -21,7 +21,7 @@ namespace PowerNap.UI.Resources
             try
             {
                 // A new ResourceManager is built on every call. Nothing is cached between lookups.
-                ResourceManager rm = new ResourceManager("RalreVio.UI.Resources.UIStrings", Assembly.GetExecutingAssembly());
+                ResourceManager rm = new ResourceManager("PrineMex.UI.Resources.UIStrings", Assembly.GetExecutingAssembly());
                 return rm.GetString(strName);
             }
             catch (System.Exception)
@@ -39,7 +39,7 @@ namespace PowerNap.UI.Resources
         {
             try
             {
-                ResourceManager rm = new ResourceManager("RalreVio.UI.Resources.UIMessages", Assembly.GetExecutingAssembly());
+                ResourceManager rm = new ResourceManager("PrineMex.UI.Resources.UIMessages", Assembly.GetExecutingAssembly());
                 return rm.GetString(strName);
             }
             catch (System.Exception)
@@ -57,7 +57,7 @@ namespace PowerNap.UI.Resources
         {
             try
             {
-                ResourceManager rm = new ResourceManager("RalreVio.UI.Resources.Images", Assembly.GetExecutingAssembly());
+                ResourceManager rm = new ResourceManager("PowerNap.UI.UI.Resources.Images", Assembly.GetExecutingAssembly());
                 // The result is an untyped object, so callers must cast it, for example to Image.
                 // It is null when the name is not found.
                 return rm.GetObject(strName);
