@@ -106,13 +106,18 @@ namespace PowerNap.UI.Tests
         }
 
         /// <summary>
-        /// Disabling shows the disabled image of the radio's state; enabling brings the normal one back
+        /// Disabling shows the disabled image of the radio's state; enabling brings the normal one back;
+        /// a disabled radio keeps its disabled images when it is checked or a sibling is clicked
         /// </summary>
         [Fact]
         public void RadioShowsDisabledImageOfItsState()
         {
-            using (ThemedRadio radio = new ThemedRadio())
+            using (Form form = new Form())
             {
+                ThemedRadio radio = new ThemedRadio();
+                TestRadio sibling = new TestRadio();
+                form.Controls.Add(radio);
+                form.Controls.Add(sibling);
                 Image off = radio.BackgroundImage;
                 radio.Enabled = false;
                 Image offDisabled = radio.BackgroundImage;
@@ -126,6 +131,12 @@ namespace PowerNap.UI.Tests
                 Assert.Same(on, radio.BackgroundImage);
                 Assert.DoesNotContain(null, new[] { off, offDisabled, on, onDisabled });
                 Assert.Equal(4, new HashSet<Image> { off, offDisabled, on, onDisabled }.Count);
+                radio.Checked = false;
+                radio.Enabled = false;
+                radio.Checked = true;
+                Assert.Same(onDisabled, radio.BackgroundImage);
+                sibling.ClickRadio();
+                Assert.Equal(((Bitmap)offDisabled).GetPixel(0, 0), ((Bitmap)radio.BackgroundImage).GetPixel(0, 0));
             }
         }
 

@@ -31,9 +31,9 @@ namespace PowerNap.UI
                 // the value is unchanged.
                 isChecked = value;
                 if (isChecked)
-                    this.BackgroundImage = this.CheckedImage;
+                    this.BackgroundImage = Enabled ? this.CheckedImage : this.CheckedImageDisabled;
                 else
-                    this.BackgroundImage = this.UncheckedImage;
+                    this.BackgroundImage = Enabled ? this.UncheckedImage : this.UncheckedImageDisabled;
                 this.OnRadioChanged(this, EventArgs.Empty);
             }
         }
@@ -184,7 +184,7 @@ namespace PowerNap.UI
                 if (cntrl is ThemedRadio && cntrl != this)
                 {
                     ((ThemedRadio)cntrl).Checked = false;
-                    ((ThemedRadio)cntrl).BackgroundImage = this.UncheckedImage;
+                    ((ThemedRadio)cntrl).BackgroundImage = cntrl.Enabled ? this.UncheckedImage : this.UncheckedImageDisabled;
                 }
             }
         }
