@@ -131,7 +131,6 @@ namespace PowerNap.UI.Tests
                 Assert.Same(on, radio.BackgroundImage);
                 Assert.DoesNotContain(null, new[] { off, offDisabled, on, onDisabled });
                 Assert.Equal(4, new HashSet<Image> { off, offDisabled, on, onDisabled }.Count);
-                radio.Checked = false;
                 radio.Enabled = false;
                 radio.Checked = true;
                 Assert.Same(onDisabled, radio.BackgroundImage);
